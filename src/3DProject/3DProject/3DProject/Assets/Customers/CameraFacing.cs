@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public partial class CameraFacing : MonoBehaviour {
+
+//Makes object face camera
+
+	void Awake () {
+		cameraToLookAt = Camera.main;
+	}
+
+	void Update () {
+		Vector3 v = cameraToLookAt.transform.position - transform.position;
+		v.x = v.z = 0.0f;
+		transform.LookAt (cameraToLookAt.transform.position - v); 
+	}
+}

@@ -1,0 +1,22 @@
+using UnityEngine;
+
+public partial class CursorHider : MonoBehaviour {
+	//Controls mouse icon visibility during gameplay
+
+	// Use this for initialization
+	void Start () {
+		Cursor.visible = false;
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		//Makes it active when paused
+		if (PauseMenu.activeInHierarchy) {
+			Cursor.visible = true;
+
+		} else {
+			Cursor.visible = false;		
+		}
+	
+	}
+}

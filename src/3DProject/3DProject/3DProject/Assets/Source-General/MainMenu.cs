@@ -1,0 +1,11 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public class MainMenu : MonoBehaviour {
+
+	//Loading MainScene
+	
+	public void Main(){
+		SceneManager.LoadScene ("Main Menu");
+	}
+}

@@ -1,0 +1,13 @@
+using UnityEngine;
+
+public partial class PauseScreenClick : MonoBehaviour {
+	//Used when clicking buttons in the pause menu
+
+	public void Unpause(){
+		PauseMenu.SetActive (false);
+	}
+
+	public void Exit (){
+		Application.Quit();
+	}
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class Quit : MonoBehaviour {
+
+	//Quiting Game
+	
+	public void Close(){
+		Application.Quit ();
+	}
+}

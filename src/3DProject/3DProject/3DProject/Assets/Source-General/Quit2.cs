@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class Quit2 : MonoBehaviour {
+
+	//Quiting game
+	public void Quit(){
+		Application.Quit();
+
+	}
+
+
+}

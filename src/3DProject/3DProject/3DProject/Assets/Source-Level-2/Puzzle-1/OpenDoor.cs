@@ -1,0 +1,24 @@
+using UnityEngine;
+
+public partial class OpenDoor : MonoBehaviour {
+
+	//Moves door up to open passage
+
+
+	// Use this for initialization
+	void Start () {
+		Open = false;
+		//Gets block movement componenet
+		NewStage = GrindDetector.GetComponent<BlockMove>();
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		//Opens door
+		Open = NewStage.Next;
+		if (Open) {
+			Wall.transform.Translate (0, MoveSpeed * Time.deltaTime, 0);
+		}
+	
+	}
+}

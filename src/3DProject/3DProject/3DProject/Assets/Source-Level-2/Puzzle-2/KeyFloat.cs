@@ -1,0 +1,25 @@
+using UnityEngine;
+
+public partial class KeyFloat : MonoBehaviour {
+	//Moving the Key up and down
+
+	public float moveSpeed = 2f;
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		//Moves key up
+		if(Vector3.Distance (this.Key.position, Point1.position) <= distance){
+			this.Key.Translate (0, moveSpeed, 0);
+		}
+		//Moves key down
+		if(Vector3.Distance (this.Key.position, Point2.position) <= distance){
+			this.Key.Translate (0, -moveSpeed, 0);
+		}
+		
+	}
+}

@@ -1,0 +1,26 @@
+using System;
+using UnityEngine;
+
+public partial class LaughDetector : MonoBehaviour {
+	//Plays cackle when near audio trigger
+
+	public float distance = 2f;
+
+	// Use this for initialization
+	void Start () {
+		Audio.SetActive (false);
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		//Activates when near
+		if (!Activated){
+			if(Math.Abs (Vector3.Distance (Player.position, AudioDetector.position)) < distance){
+			//Plays sound
+			Audio.SetActive (true);
+			Activated = true;
+		}
+	}
+
+}
+}

@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public partial class PedestalBottom : MonoBehaviour {
+	//Boosts player up 
+	public float EndDistance = 1f;
+
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		if (Vector3.Distance (this.Pedestal.position, End.position) < EndDistance) {
+			this.Pedestal.Translate (0f, UpwardsForce, 0f);
+		}
+	
+	}
+}

@@ -3,6 +3,7 @@ using UnityEngine;
 public partial class CameraFacing : MonoBehaviour {
 
 //Makes object face camera
+	public Camera cameraToLookAt;
 
 	void Awake () {
 		cameraToLookAt = Camera.main;

@@ -5,6 +5,8 @@ public partial class Controller : MonoBehaviour {
 
 	public float moveSpeed = 2f;
 	public float sensitivity = 1.0f;
+	public GameObject eyes;
+	float rotX, rotY;
 
 
 	// Use this for initialization

@@ -2,6 +2,7 @@ using UnityEngine;
 
 public partial class BreathingDetector : MonoBehaviour {
 	//adjusts breathing sounds
+	public GameObject fastBreath, slowBreath;
 
 	// Use this for initialization
 	void Start () {

@@ -2,6 +2,7 @@ using UnityEngine;
 
 public partial class CameraChanger : MonoBehaviour {
 	//Changes camera when running
+	public GameObject Camera1, Camera2;
 
 
 	// Use this for initialization

@@ -2,6 +2,7 @@ using UnityEngine;
 
 public partial class CursorHider : MonoBehaviour {
 	//Controls mouse icon visibility during gameplay
+	public GameObject PauseMenu;
 
 	// Use this for initialization
 	void Start () {

@@ -1,6 +1,7 @@
 using UnityEngine;
 
 public partial class PauseDetector : MonoBehaviour {
+	public GameObject PauseScreen, Player;
 
 	// Use this for initialization
 	void Start () {

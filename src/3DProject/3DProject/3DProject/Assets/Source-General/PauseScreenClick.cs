@@ -2,6 +2,7 @@ using UnityEngine;
 
 public partial class PauseScreenClick : MonoBehaviour {
 	//Used when clicking buttons in the pause menu
+	public GameObject PauseMenu;
 
 	public void Unpause(){
 		PauseMenu.SetActive (false);

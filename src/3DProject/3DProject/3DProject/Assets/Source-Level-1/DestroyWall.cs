@@ -4,6 +4,8 @@ public partial class DestroyWall : MonoBehaviour {
 	//Deletes tutorial when exiting area
 
 	public float Length = 1f;
+	public Transform Wall, EndPoint;
+	public GameObject Text, Detector, Entrance, End;
 
 
 	// Use this for initialization

@@ -5,6 +5,8 @@ public partial class EasterEgg : MonoBehaviour {
 	//Changes sky box colour when near lantern
 
 	public float length = 2f;
+	public Material Skybox1, Skybox2;
+	public Transform Player, Lamp;
 
 	void Start () {
 		//Sets default sky box

@@ -1,6 +1,9 @@
 using UnityEngine;
 
 public partial class NewPath : MonoBehaviour {
+	public GameObject GrindDetector, NewPassage, Audio;
+	BlockMove NewStage;
+	bool Open;
 
 	//Creates path with noise when activating puzzle
 	void Start () {

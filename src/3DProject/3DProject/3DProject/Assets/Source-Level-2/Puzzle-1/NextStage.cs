@@ -3,6 +3,10 @@ using UnityEngine;
 public partial class NextStage : MonoBehaviour {
 	//Opens up passage
 	public float moveSpeed = 1f;
+	public GameObject GrindDetector;
+	public Transform Pedestal;
+	BlockMove GoDown;
+	bool StartMoving;
 
 	// Use this for initialization
 	void Start () {

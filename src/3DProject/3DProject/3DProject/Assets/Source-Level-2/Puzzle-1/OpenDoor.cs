@@ -3,6 +3,10 @@ using UnityEngine;
 public partial class OpenDoor : MonoBehaviour {
 
 	//Moves door up to open passage
+	public GameObject GrindDetector, Wall;
+	public float MoveSpeed = 1f;
+	BlockMove NewStage;
+	bool Open;
 
 
 	// Use this for initialization

@@ -3,6 +3,8 @@ using UnityEngine;
 public partial class PaintingText : MonoBehaviour {
 	//Displays painting text
 	public float Distance = 2f;
+	public Transform Player, Painting;
+	public GameObject ReadText, Riddle, PlayerController;
 
 
 	// Use this for initialization

@@ -3,6 +3,8 @@ using UnityEngine;
 public partial class AnswerText : MonoBehaviour {
 	//Displays correct answer
 	public float Distance = 2f;
+	public Transform Player, Pedestal1, Pedestal2, Pedestal3;
+	public GameObject Text1, Text2, Text3;
 
 
 	// Use this for initialization

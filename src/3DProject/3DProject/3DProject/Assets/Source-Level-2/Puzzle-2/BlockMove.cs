@@ -5,6 +5,10 @@ public partial class BlockMove : MonoBehaviour {
 	//Push block forward and delete objects associated with block
 	public float Distance = 2f;
 	public float KeyDistance = 3f;
+	public Transform Player, Key, Cube;
+	public GameObject Audio, Text, TextDetector;
+	public bool Next;
+	float alive, unlocked, Activated;
 
 
 	// Use this for initialization

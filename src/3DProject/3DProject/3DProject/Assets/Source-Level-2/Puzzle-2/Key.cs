@@ -5,6 +5,8 @@ public partial class Key : MonoBehaviour {
 	//Picking up key and destroying lock
 
 	public float distance = 5f;
+	public Transform Player, Cube;
+	public GameObject Unlock;
 
 
 	// Use this for initialization

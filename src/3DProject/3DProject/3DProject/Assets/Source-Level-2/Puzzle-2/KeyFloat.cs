@@ -4,6 +4,8 @@ public partial class KeyFloat : MonoBehaviour {
 	//Moving the Key up and down
 
 	public float moveSpeed = 2f;
+	public Transform Key, Point1, Point2;
+	public float distance = 1f;
 
 	// Use this for initialization
 	void Start () {

@@ -5,6 +5,9 @@ public partial class LaughDetector : MonoBehaviour {
 	//Plays cackle when near audio trigger
 
 	public float distance = 2f;
+	public Transform Player, AudioDetector;
+	public GameObject Audio;
+	bool Activated;
 
 	// Use this for initialization
 	void Start () {

@@ -5,6 +5,9 @@ public partial class Pedestal : MonoBehaviour {
 
 	public float distance = 3f;
 	public float range = 2f;
+	public Transform Player, Key, Exit;
+	public GameObject Text1, Text2;
+	bool Unlocked, Alive;
 
 	// Use this for initialization
 	void Start () {

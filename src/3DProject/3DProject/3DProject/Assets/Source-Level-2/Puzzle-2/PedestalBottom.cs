@@ -3,6 +3,8 @@ using UnityEngine;
 public partial class PedestalBottom : MonoBehaviour {
 	//Boosts player up 
 	public float EndDistance = 1f;
+	public Transform Pedestal, End;
+	public float UpwardsForce = 1f;
 
 
 	// Use this for initialization

@@ -2,6 +2,7 @@ using UnityEngine;
 
 public partial class PedestalNoise : MonoBehaviour {
 	//Plays noise when clicking pedestal
+	public GameObject Audio, Text1, Text2, Text3, Text4;
 
 	// Use this for initialization
 	void Start () {

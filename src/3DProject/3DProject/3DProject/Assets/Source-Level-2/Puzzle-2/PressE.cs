@@ -4,6 +4,9 @@ public partial class PressE : MonoBehaviour {
 	//Shows the press E text
 
 	public float Distance = 3f;
+	public Transform Player, Key;
+	public GameObject Text;
+	bool Alive;
 
 	// Use this for initialization
 	void Start () {

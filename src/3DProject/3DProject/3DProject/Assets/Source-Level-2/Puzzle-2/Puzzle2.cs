@@ -3,6 +3,9 @@ using UnityEngine;
 public partial class Puzzle2 : MonoBehaviour {
 	//Progresses based on pressing all 4 cubes once
 	public float Length = 2f;
+	public Transform Player, YellowCube, BlueCube, GreenCube, RedCube, Wall, WallEnd;
+	public GameObject NextStageText, Noise, Text1, Text2, Text3, Text4, TextDetector;
+	bool Step1, Step2, Step3, Step4, End;
 
 
 	// Use this for initialization

@@ -3,6 +3,8 @@ using UnityEngine;
 public partial class Puzzle2Text : MonoBehaviour {
 	//Displays text of the cube
 	public float Length = 2f;
+	public Transform Player, RedCube, GreenCube, BlueCube, YellowCube;
+	public GameObject Text1, Text2, Text3, Text4;
 
 
 	// Use this for initialization

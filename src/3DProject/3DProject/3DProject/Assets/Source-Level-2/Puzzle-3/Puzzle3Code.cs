@@ -4,6 +4,7 @@ using UnityEngine.SceneManagement;
 public partial class Puzzle3Code : MonoBehaviour {
 	//Told you you'd win
 	public float Distance = 2f;
+	public Transform Player, Pedestal1;
 
 
 	// Use this for initialization

@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -9,20 +10,37 @@ public abstract class Play
 {
 	protected Play () { Engine.Reset (); }
 
-	protected static GameObject Object (string name, float x = 0, float z = 0)
+	protected static GameObject Object (string name, float x = 0, float y = 0)
 	{
 		GameObject o = new GameObject (name);
-		o.transform.position = new Vector3 (x, 0, z);
+		o.transform.position = new Vector3 (x, y, 0);
 		return o;
 	}
 
-	protected static Transform At (float x, float z = 0) { return Object ("Point", x, z).transform; }
+	protected static Transform At (float x, float y = 0) { return Object ("Point", x, y).transform; }
 
+	protected static Controller Player ()
+	{
+		Controller player = Object ("Player").AddComponent<Controller> ();
+		player.eyes = Object ("Eyes");
+		return player;
+	}
+
+	//Holds the key for one frame
 	protected static void Press (KeyCode key)
 	{
 		Engine.Hold (key);
 		Engine.Frame ();
 		Engine.Release (key);
-		Engine.Frame ();
 	}
+
+	protected static void UseAt (Transform player, float x)
+	{
+		player.position = new Vector3 (x, 0, 0);
+		Press (KeyCode.E);
+	}
+
+	protected static bool Shown (params GameObject[] objects) { return objects.All (o => o.activeInHierarchy); }
+
+	protected static bool Hidden (params GameObject[] objects) { return !objects.Any (o => o.activeInHierarchy); }
 }

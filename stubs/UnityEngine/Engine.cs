@@ -52,7 +52,6 @@ namespace UnityEngine
 	{
 		public GameObject gameObject;
 		public Transform transform { get { return gameObject.transform; } }
-		public T GetComponent<T> () where T : Component { return gameObject.GetComponent<T> (); }
 	}
 
 	public class Behaviour : Component { public bool enabled = true; }

@@ -28,10 +28,10 @@ public class Level1Tests : Play
 		egg.Skybox2 = new Material ();
 		egg.Player = At (0);
 		egg.Lamp = At (5);
-		Press (KeyCode.R);
+		Engine.Press (KeyCode.R);
 		Assert.Same (egg.Skybox1, RenderSettings.skybox);
 		egg.Player.position = new Vector3 (3, 0, 0);
-		Press (KeyCode.R);
+		Engine.Press (KeyCode.R);
 		Assert.Same (egg.Skybox2, RenderSettings.skybox);
 	}
 }

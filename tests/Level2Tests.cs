@@ -19,10 +19,10 @@ public class Level2Tests : Play
 		player.transform.position = new Vector3 (4, 0, 0);
 		Engine.Frame ();
 		Assert.True (Shown (painting.ReadText));
-		Press (KeyCode.E);
+		Engine.Press (KeyCode.E);
 		Assert.True (Shown (painting.Riddle) && Hidden (painting.ReadText) && !player.enabled);
 		Assert.Equal (0, Time.timeScale);
-		Press (KeyCode.X);
+		Engine.Press (KeyCode.X);
 		Assert.True (Hidden (painting.Riddle) && player.enabled);
 		Assert.Equal (1, Time.timeScale);
 	}
@@ -86,7 +86,7 @@ public class Level2Tests : Play
 		key.Player = At (0);
 		key.Cube = At (10);
 		key.Unlock = Object ("Lock");
-		Press (KeyCode.E);
+		Engine.Press (KeyCode.E);
 		Assert.True (Shown (key.Unlock));
 		UseAt (key.Player, 6);
 		Assert.True (Hidden (key.Unlock));
@@ -118,7 +118,7 @@ public class Level2Tests : Play
 		prompt.Player.position = new Vector3 ();
 		Engine.Frame ();
 		Assert.True (Shown (prompt.Text));
-		Press (KeyCode.E);
+		Engine.Press (KeyCode.E);
 		Engine.Frame ();
 		Assert.True (Hidden (prompt.Text));
 	}
@@ -177,10 +177,10 @@ public class Level2Tests : Play
 		GameObject[] texts = { noise.Text1 = Object ("1"), noise.Text2 = Object ("2"), noise.Text3 = Object ("3"), noise.Text4 = Object ("4") };
 		foreach (GameObject text in texts)
 			text.SetActive (false);
-		Press (KeyCode.E);
+		Engine.Press (KeyCode.E);
 		Assert.True (Hidden (noise.Audio));
 		noise.Text3.SetActive (true);
-		Press (KeyCode.E);
+		Engine.Press (KeyCode.E);
 		Assert.True (Shown (noise.Audio));
 	}
 
@@ -250,7 +250,7 @@ public class Level2Tests : Play
 		Puzzle3Code final = Object ("Final").AddComponent<Puzzle3Code> ();
 		final.Player = At (0);
 		final.Pedestal1 = At (5);
-		Press (KeyCode.E);
+		Engine.Press (KeyCode.E);
 		Assert.Null (SceneManager.GetActiveScene ().name);
 		UseAt (final.Player, 4);
 		Assert.Equal ("You Win", SceneManager.GetActiveScene ().name);

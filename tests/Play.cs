@@ -26,18 +26,10 @@ public abstract class Play
 		return player;
 	}
 
-	//Holds the key for one frame
-	protected static void Press (KeyCode key)
-	{
-		Engine.Hold (key);
-		Engine.Frame ();
-		Engine.Release (key);
-	}
-
 	protected static void UseAt (Transform player, float x)
 	{
 		player.position = new Vector3 (x, 0, 0);
-		Press (KeyCode.E);
+		Engine.Press (KeyCode.E);
 	}
 
 	protected static bool Shown (params GameObject[] objects) { return objects.All (o => o.activeInHierarchy); }

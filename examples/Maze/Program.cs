@@ -48,24 +48,17 @@ Engine.Hold (KeyCode.LeftShift);
 Engine.Frame (50);
 Show ("sprinted 50 frames");
 Engine.Release (KeyCode.LeftShift);
-Press (KeyCode.Escape);
+Engine.Press (KeyCode.Escape);
 Engine.Frame (50);
 Show ("Escape, 50 frames");
-Press (KeyCode.Escape);
+Engine.Press (KeyCode.Escape);
 Show ("Escape again");
-Press (KeyCode.E);
+Engine.Press (KeyCode.E);
 Show ("E at the pedestal");
 
 //You Win: the quit button
 if (SceneManager.GetActiveScene ().name == "You Win")
 	new GameObject ("Quit Button").AddComponent<Quit2> ().Quit ();
-
-void Press (KeyCode key)
-{
-	Engine.Hold (key);
-	Engine.Frame ();
-	Engine.Release (key);
-}
 
 void Show (string step)
 {

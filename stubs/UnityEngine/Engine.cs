@@ -196,6 +196,14 @@ namespace UnityEngine
 		public static void Release (KeyCode key) { if (Input.held.Remove (key)) Input.up.Add (key); }
 		public static void SetAxis (string axis, float value) { Input.axes [axis] = value; }
 
+		//Holds the key for one frame
+		public static void Press (KeyCode key)
+		{
+			Hold (key);
+			Frame ();
+			Release (key);
+		}
+
 		//Runs frames: Start once before a behaviour's first Update, then Update, then the pending destroys
 		public static void Frame (int count = 1)
 		{

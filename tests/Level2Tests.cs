@@ -100,10 +100,10 @@ public class Level2Tests : Play
 		floating.Point1 = At (0);
 		floating.Point2 = At (0, 10);
 		Engine.Frame ();
-		Assert.Equal (2, floating.Key.position.y);
+		Assert.Equal (2 * Time.deltaTime, floating.Key.position.y, 4);
 		floating.Key.position = new Vector3 (0, 10, 0);
 		Engine.Frame ();
-		Assert.Equal (8, floating.Key.position.y);
+		Assert.Equal (10 - 2 * Time.deltaTime, floating.Key.position.y, 4);
 	}
 
 	[Fact]

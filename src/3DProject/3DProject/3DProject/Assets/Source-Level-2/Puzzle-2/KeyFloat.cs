@@ -16,11 +16,11 @@ public partial class KeyFloat : MonoBehaviour {
 	void Update () {
 		//Moves key up
 		if(Vector3.Distance (this.Key.position, Point1.position) <= distance){
-			this.Key.Translate (0, moveSpeed, 0);
+			this.Key.Translate (0, moveSpeed * Time.deltaTime, 0);
 		}
 		//Moves key down
 		if(Vector3.Distance (this.Key.position, Point2.position) <= distance){
-			this.Key.Translate (0, -moveSpeed, 0);
+			this.Key.Translate (0, -moveSpeed * Time.deltaTime, 0);
 		}
 		
 	}

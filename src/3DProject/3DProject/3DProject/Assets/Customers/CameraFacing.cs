@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class CameraFacing : MonoBehaviour {
+public class CameraFacing : MonoBehaviour {
 
 //Makes object face camera
 	public Camera cameraToLookAt;

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class Controller : MonoBehaviour {
+public class Controller : MonoBehaviour {
 	//Controlls player movement
 
 	public float moveSpeed = 2f;

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class BreathingDetector : MonoBehaviour {
+public class BreathingDetector : MonoBehaviour {
 	//adjusts breathing sounds
 	public GameObject fastBreath, slowBreath;
 

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class CameraChanger : MonoBehaviour {
+public class CameraChanger : MonoBehaviour {
 	//Changes camera when running
 	public GameObject Camera1, Camera2;
 

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class CursorHider : MonoBehaviour {
+public class CursorHider : MonoBehaviour {
 	//Controls mouse icon visibility during gameplay
 	public GameObject PauseMenu;
 

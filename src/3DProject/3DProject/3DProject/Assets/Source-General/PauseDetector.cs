@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class PauseDetector : MonoBehaviour {
+public class PauseDetector : MonoBehaviour {
 	public GameObject PauseScreen, Player;
 
 	// Use this for initialization

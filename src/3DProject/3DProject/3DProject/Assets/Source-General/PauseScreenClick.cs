@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class PauseScreenClick : MonoBehaviour {
+public class PauseScreenClick : MonoBehaviour {
 	//Used when clicking buttons in the pause menu
 	public GameObject PauseMenu;
 

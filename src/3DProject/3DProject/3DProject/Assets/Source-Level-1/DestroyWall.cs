@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class DestroyWall : MonoBehaviour {
+public class DestroyWall : MonoBehaviour {
 	//Deletes tutorial when exiting area
 
 	public float Length = 1f;

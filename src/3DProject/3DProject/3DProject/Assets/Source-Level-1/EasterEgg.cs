@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class EasterEgg : MonoBehaviour {
+public class EasterEgg : MonoBehaviour {
 
 	//Changes sky box colour when near lantern
 

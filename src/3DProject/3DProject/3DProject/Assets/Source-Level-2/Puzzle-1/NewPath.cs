@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class NewPath : MonoBehaviour {
+public class NewPath : MonoBehaviour {
 	public GameObject GrindDetector, NewPassage, Audio;
 	BlockMove NewStage;
 	bool Open;

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class NextStage : MonoBehaviour {
+public class NextStage : MonoBehaviour {
 	//Opens up passage
 	public float moveSpeed = 1f;
 	public GameObject GrindDetector;

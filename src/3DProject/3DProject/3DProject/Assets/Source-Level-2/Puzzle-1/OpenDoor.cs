@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class OpenDoor : MonoBehaviour {
+public class OpenDoor : MonoBehaviour {
 
 	//Moves door up to open passage
 	public GameObject GrindDetector, Wall;

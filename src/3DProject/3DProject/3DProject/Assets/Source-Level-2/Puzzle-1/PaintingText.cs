@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class PaintingText : MonoBehaviour {
+public class PaintingText : MonoBehaviour {
 	//Displays painting text
 	public float Distance = 2f;
 	public Transform Player, Painting;

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class AnswerText : MonoBehaviour {
+public class AnswerText : MonoBehaviour {
 	//Displays correct answer
 	public float Distance = 2f;
 	public Transform Player, Pedestal1, Pedestal2, Pedestal3;

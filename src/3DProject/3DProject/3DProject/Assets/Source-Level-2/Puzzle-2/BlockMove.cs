@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 
-public partial class BlockMove : MonoBehaviour {
+public class BlockMove : MonoBehaviour {
 	//Push block forward and delete objects associated with block
 	public float Distance = 2f;
 	public float KeyDistance = 3f;

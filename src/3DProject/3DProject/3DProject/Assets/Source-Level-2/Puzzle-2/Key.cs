@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 
-public partial class Key : MonoBehaviour {
+public class Key : MonoBehaviour {
 	//Picking up key and destroying lock
 
 	public float distance = 5f;

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class KeyFloat : MonoBehaviour {
+public class KeyFloat : MonoBehaviour {
 	//Moving the Key up and down
 
 	public float moveSpeed = 2f;

@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 
-public partial class LaughDetector : MonoBehaviour {
+public class LaughDetector : MonoBehaviour {
 	//Plays cackle when near audio trigger
 
 	public float distance = 2f;

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class Pedestal : MonoBehaviour {
+public class Pedestal : MonoBehaviour {
 	//Activates pedestal. Displays text based on interaction
 
 	public float distance = 3f;

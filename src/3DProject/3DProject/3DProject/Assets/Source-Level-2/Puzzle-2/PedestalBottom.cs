@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class PedestalBottom : MonoBehaviour {
+public class PedestalBottom : MonoBehaviour {
 	//Boosts player up 
 	public float EndDistance = 1f;
 	public Transform Pedestal, End;

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class PedestalNoise : MonoBehaviour {
+public class PedestalNoise : MonoBehaviour {
 	//Plays noise when clicking pedestal
 	public GameObject Audio, Text1, Text2, Text3, Text4;
 

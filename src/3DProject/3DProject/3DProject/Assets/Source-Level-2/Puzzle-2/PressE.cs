@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class PressE : MonoBehaviour {
+public class PressE : MonoBehaviour {
 	//Shows the press E text
 
 	public float Distance = 3f;

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class Puzzle2 : MonoBehaviour {
+public class Puzzle2 : MonoBehaviour {
 	//Progresses based on pressing all 4 cubes once
 	public float Length = 2f;
 	public Transform Player, YellowCube, BlueCube, GreenCube, RedCube, Wall, WallEnd;

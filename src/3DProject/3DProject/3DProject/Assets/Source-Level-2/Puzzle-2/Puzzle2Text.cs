@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class Puzzle2Text : MonoBehaviour {
+public class Puzzle2Text : MonoBehaviour {
 	//Displays text of the cube
 	public float Length = 2f;
 	public Transform Player, RedCube, GreenCube, BlueCube, YellowCube;

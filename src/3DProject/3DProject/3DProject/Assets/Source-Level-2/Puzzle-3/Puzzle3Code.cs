@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
-public partial class Puzzle3Code : MonoBehaviour {
+public class Puzzle3Code : MonoBehaviour {
 	//Told you you'd win
 	public float Distance = 2f;
 	public Transform Player, Pedestal1;
